@@ -1,0 +1,50 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+// The dialogs share one display and one message loop, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Common.IOHelper.Tests
+{
+    /// <summary>
+    /// Answers the next modal file dialog from a timer that ticks inside its loop: types file_name, when
+    /// given, into the File name box, then accepts or cancels. Keeps the dialog's "Files of type" entries.
+    /// </summary>
+    internal class DialogAnswer
+    {
+        private readonly Timer timer = new Timer { Interval = 100 };
+
+        public string[] FileTypes { get; private set; }
+
+        public DialogAnswer(bool accept, string file_name = null)
+        {
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+                FileTypes = dialog.Controls.OfType<ComboBox>()
+                    .First(combo => combo.DropDownStyle == ComboBoxStyle.DropDownList)
+                    .Items.Cast<object>().Select(type => type.ToString()).ToArray();
+                if (file_name != null)
+                {
+                    dialog.ActiveControl.Text = file_name;
+                }
+                ((Button)(accept ? dialog.AcceptButton : dialog.CancelButton)).PerformClick();
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Creates an empty file of that name in a new temporary folder and returns its path.
+        /// </summary>
+        public static string NewFile(string name)
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string path = Path.Combine(folder, name);
+            File.WriteAllText(path, "");
+            return path;
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Common.IOHelper.Tests
+{
+    public class FileHelperTests
+    {
+        [Fact]
+        public void GetFiles_ShowsPdfAndImageFilter_ReplacesFiles()
+        {
+            string chosen = DialogAnswer.NewFile("scan.pdf");
+            FileHelper helper = new FileHelper(true);
+            helper.Files.Add("earlier.pdf");
+
+            DialogAnswer answer = new DialogAnswer(true, chosen);
+            Assert.True(helper.GetFiles());
+
+            Assert.Equal(new[] { "Plik PDF (*.pdf)", "Pliki graficzne (*.jpg, *.png, *.bmp, *tif, *.tiff)" }, answer.FileTypes);
+            Assert.Equal(new[] { chosen }, helper.Files);
+        }
+
+        [Fact]
+        public void GetFiles_Cancelled_LeavesFiles()
+        {
+            FileHelper helper = new FileHelper(true);
+            helper.Files.Add("earlier.pdf");
+
+            new DialogAnswer(false);
+            Assert.False(helper.GetFiles());
+
+            Assert.Equal(new[] { "earlier.pdf" }, helper.Files);
+        }
+
+        [Fact]
+        public void GetFile_UsesGivenFilter_AppendsEachChoice()
+        {
+            string first = DialogAnswer.NewFile("a.csv");
+            string second = DialogAnswer.NewFile("b.csv");
+            FileHelper helper = new FileHelper(false);
+            helper.AddFilter(new List<FileDialogFilter> { new FileDialogFilter("CSV", "*.csv") });
+
+            DialogAnswer answer = new DialogAnswer(true, first);
+            Assert.True(helper.GetFile());
+            new DialogAnswer(true, second);
+            Assert.True(helper.GetFile());
+
+            Assert.Equal(new[] { "CSV (*.csv)" }, answer.FileTypes);
+            Assert.Equal(new[] { first, second }, helper.Files);
+        }
+
+        [Fact]
+        public void GetFileWithoutFilters_AppendsAllChoices()
+        {
+            string first = DialogAnswer.NewFile("a.dat");
+            string second = DialogAnswer.NewFile("b.dat");
+            FileHelper helper = new FileHelper(true);
+            helper.Files.Add("earlier.dat");
+
+            new DialogAnswer(true, "\"" + first + "\" \"" + second + "\"");
+            Assert.True(helper.GetFileWithoutFilters());
+
+            Assert.Equal(new[] { "earlier.dat", first, second }, helper.Files);
+        }
+    }
+}
