@@ -11,6 +11,7 @@ namespace Common.IOHelper.Tests
     /// <summary>
     /// Answers the next modal file dialog from a timer that ticks inside its loop: types file_name, when
     /// given, into the File name box, then accepts or cancels. Keeps the dialog's "Files of type" entries.
+    /// A refused answer is cancelled with its message box, so that the test fails instead of waiting.
     /// </summary>
     internal class DialogAnswer
     {
@@ -31,7 +32,16 @@ namespace Common.IOHelper.Tests
                 {
                     dialog.ActiveControl.Text = file_name;
                 }
+                // Ticks only inside the message box of a refused answer, and closes it.
+                Timer refused = new Timer { Interval = 100 };
+                refused.Tick += (refused_sender, refused_e) => Application.OpenForms[Application.OpenForms.Count - 1].Close();
+                refused.Start();
                 ((Button)(accept ? dialog.AcceptButton : dialog.CancelButton)).PerformClick();
+                refused.Stop();
+                if (dialog.DialogResult == DialogResult.None)
+                {
+                    ((Button)dialog.CancelButton).PerformClick();
+                }
             };
             timer.Start();
         }

@@ -17,9 +17,10 @@ namespace Common.IOHelper.Tests
             helper.AddFilter("Tekst", "txt");
             helper.SaveFileOkEvent += events.Add;
 
-            new DialogAnswer(true, "\"" + first + "\" \"" + second + "\"");
+            DialogAnswer answer = new DialogAnswer(true, "\"" + first + "\" \"" + second + "\"");
             helper.Open();
 
+            Assert.Equal(new[] { "Tekst (*.txt)" }, answer.FileTypes);
             SaveFileOkEvent e = Assert.Single(events);
             Assert.Equal(new[] { first, second }, e.FilesName);
             Assert.Equal(first, e.FileName);
@@ -47,9 +48,10 @@ namespace Common.IOHelper.Tests
             helper.AddFilter("Tekst", "txt");
             helper.SaveFileOkEvent += events.Add;
 
-            new DialogAnswer(true);
+            DialogAnswer answer = new DialogAnswer(true);
             helper.Save(item);
 
+            Assert.Equal(new[] { "Tekst (*.txt)" }, answer.FileTypes);
             SaveFileOkEvent e = Assert.Single(events);
             Assert.Same(item, e.Item);
             Assert.EndsWith("name.txt", e.FileName);
