@@ -9,9 +9,8 @@ using Xunit;
 namespace Common.IOHelper.Tests
 {
     /// <summary>
-    /// Answers the next modal file dialog from a timer that ticks inside its loop: types file_name, when
-    /// given, into the File name box, then accepts or cancels. Keeps the dialog's "Files of type" entries.
-    /// A refused answer is cancelled with its message box, so that the test fails instead of waiting.
+    /// Answers the next file dialog from a timer that ticks in its modal loop: types file_name, if given,
+    /// into the File name box, then accepts or cancels. A refused answer is cancelled instead of waiting.
     /// </summary>
     internal class DialogAnswer
     {
@@ -32,7 +31,7 @@ namespace Common.IOHelper.Tests
                 {
                     dialog.ActiveControl.Text = file_name;
                 }
-                // Ticks only inside the message box of a refused answer, and closes it.
+                // Ticks only in the message box of a refused answer, and closes it.
                 Timer refused = new Timer { Interval = 100 };
                 refused.Tick += (refused_sender, refused_e) => Application.OpenForms[Application.OpenForms.Count - 1].Close();
                 refused.Start();

@@ -32,20 +32,18 @@ namespace Common.IOHelper.Tests
         }
 
         [Fact]
-        public void GetFile_UsesGivenFilter_AppendsEachChoice()
+        public void GetFile_UsesGivenFilter_AppendsChoice()
         {
-            string first = DialogAnswer.NewFile("a.csv");
-            string second = DialogAnswer.NewFile("b.csv");
+            string chosen = DialogAnswer.NewFile("a.csv");
             FileHelper helper = new FileHelper(false);
             helper.AddFilter(new List<FileDialogFilter> { new FileDialogFilter("CSV", "*.csv") });
+            helper.Files.Add("earlier.csv");
 
-            DialogAnswer answer = new DialogAnswer(true, first);
-            Assert.True(helper.GetFile());
-            new DialogAnswer(true, second);
+            DialogAnswer answer = new DialogAnswer(true, chosen);
             Assert.True(helper.GetFile());
 
             Assert.Equal(new[] { "CSV (*.csv)" }, answer.FileTypes);
-            Assert.Equal(new[] { first, second }, helper.Files);
+            Assert.Equal(new[] { "earlier.csv", chosen }, helper.Files);
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace Common.IOHelper.Tests
         }
 
         [Fact]
-        public void Save_Item_AcceptsDefaultName()
+        public void Save_AcceptsDefaultName_PassesItem()
         {
             object item = new object();
             SaveFileHelper helper = new SaveFileHelper("name.txt");
@@ -50,24 +50,14 @@ namespace Common.IOHelper.Tests
 
             DialogAnswer answer = new DialogAnswer(true);
             helper.Save(item);
-
-            Assert.Equal(new[] { "Tekst (*.txt)" }, answer.FileTypes);
-            SaveFileOkEvent e = Assert.Single(events);
-            Assert.Same(item, e.Item);
-            Assert.EndsWith("name.txt", e.FileName);
-        }
-
-        [Fact]
-        public void Save_WithoutItem_GivesNullItem()
-        {
-            SaveFileHelper helper = new SaveFileHelper("name.txt");
-            helper.AddFilter("Tekst", "txt");
-            helper.SaveFileOkEvent += events.Add;
-
             new DialogAnswer(true);
             helper.Save();
 
-            Assert.Null(Assert.Single(events).Item);
+            Assert.Equal(new[] { "Tekst (*.txt)" }, answer.FileTypes);
+            Assert.EndsWith("name.txt", events[0].FileName);
+            Assert.Same(item, events[0].Item);
+            Assert.Null(events[1].Item);
+            Assert.Equal(2, events.Count);
         }
     }
 }
