@@ -54,10 +54,10 @@ namespace Common.IOHelper.Tests
             helper.Save();
 
             Assert.Equal(new[] { "Tekst (*.txt)" }, answer.FileTypes);
+            Assert.Equal(2, events.Count);
             Assert.EndsWith("name.txt", events[0].FileName);
             Assert.Same(item, events[0].Item);
             Assert.Null(events[1].Item);
-            Assert.Equal(2, events.Count);
         }
     }
 }
