@@ -75,6 +75,8 @@ namespace Common.IOHelper
 
         public bool GetFileWithoutFilters()
         {
+            open.Filter = string.Empty;
+
             if (open.ShowDialog() != DialogResult.OK)
             {
                 return false;

@@ -47,16 +47,18 @@ namespace Common.IOHelper.Tests
         }
 
         [Fact]
-        public void GetFileWithoutFilters_AppendsAllChoices()
+        public void GetFileWithoutFilters_DropsEarlierFilter_AppendsAllChoices()
         {
             string first = DialogAnswer.NewFile("a.dat");
             string second = DialogAnswer.NewFile("b.dat");
             FileHelper helper = new FileHelper(true);
+            helper.AddFilter(new List<FileDialogFilter> { new FileDialogFilter("CSV", "*.csv") });
             helper.Files.Add("earlier.dat");
 
-            new DialogAnswer(true, "\"" + first + "\" \"" + second + "\"");
+            DialogAnswer answer = new DialogAnswer(true, "\"" + first + "\" \"" + second + "\"");
             Assert.True(helper.GetFileWithoutFilters());
 
+            Assert.Empty(answer.FileTypes);
             Assert.Equal(new[] { "earlier.dat", first, second }, helper.Files);
         }
     }
