@@ -38,12 +38,12 @@ namespace Common.IOHelper
         /// </summary>
         public bool GetFiles()
         {
-            FileDialogFilter file_filter = new FileDialogFilter("Plik PDF", "*.pdf");
+            FileDialogFilter pdf_filter = new FileDialogFilter("Plik PDF", "*.pdf");
             FileDialogFilter img_filter = new FileDialogFilter("Pliki graficzne", "*.jpg", "*.png", "*.bmp", "*tif", "*.tiff");
 
             FileDialogFilterCollection collection = new FileDialogFilterCollection
             {
-                file_filter, img_filter
+                pdf_filter, img_filter
             };
 
             open.Filter = collection.GetFileDialogRepresentation();
